@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace MELNOVIK.Controls
+{
+    public class ButtonEx : Button
+    {
+    }
+}
