@@ -14,8 +14,7 @@ namespace DalneTia
             // SimpleIoc by then or GetInstance fails.
             SimpleIoc.Default.GetInstance<StringService>().StringStoreEnvironment = StringStoreEnvironment;
 
-            var theme = new Theme();
-            this.Resources.MergedDictionaries.Add(theme);
+            this.Resources.MergedDictionaries.Add(new Theme());
 
             // Resolved last so the main page builds with the theme and text environment already
             // set.
